@@ -1,0 +1,7 @@
+namespace Interfaces
+{
+    public interface IEditText
+    {
+        void SetText(string text);
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace Interfaces
+{
+    public class TextChangedEventArgs : EventArgs
+    {
+        public string Text { get; set; }
+    }
+}
