@@ -1,7 +1,14 @@
+using System;
+using System.Windows;
+
 namespace Interfaces
 {
     public interface IEditText
     {
         void SetText(string text);
+
+        UIElement GetControls();
+
+        event EventHandler<TextChangedEventArgs> TextChanged;
     }
 }
